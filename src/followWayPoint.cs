@@ -9,7 +9,7 @@ public class followWayPoint : MonoBehaviour
 	private UnityScript.Lang.Array waypoint;
 	private float mesafe;
 	private int sayac;
-	public int hiz;
+	public int hiz = 10;
 	public Vector3 hi = Vector3.forward;
 
 	// Use this for initialization

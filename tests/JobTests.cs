@@ -29,8 +29,7 @@ public class JobTests
 	{
 		followWayPoint car = new GameObject().AddComponent<followWayPoint>();
 		car.spawnPoints = Program.Route(new Vector3(0, 0, 2), new Vector3(2, 0, 2));
-		car.hi = new Vector3(0, 0, 2);
-		car.hiz = 2;
+		car.hi = new Vector3(0, 0, 10);
 		string path = "";
 		for (int frame = 0; frame < 5; frame++)
 		{
