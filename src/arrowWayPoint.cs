@@ -31,9 +31,8 @@ public class arrowWayPoint : MonoBehaviour
 	// Update is called once per frame
 	virtual public void Update ()
 	{
-		Transform[] waypoint = null;
         // Includes spawnPoints itself at index 0, then all its descendants, rebuilt every frame.
-        waypoint = spawnPoints.GetComponentsInChildren<Transform>();
+        Transform[] waypoint = spawnPoints.GetComponentsInChildren<Transform>();
        mesafe = Vector3.Distance(transform.position, waypoint[sayac].position);
        
          transform.LookAt(waypoint[sayac].position);

@@ -28,9 +28,8 @@ public class followWayPoint : MonoBehaviour
 	// Update is called once per frame
 	virtual public void Update ()
 	{
-		Transform[] waypoint = null;
         // Index 0 is spawnPoints itself, so that object is part of the route.
-        waypoint = spawnPoints.GetComponentsInChildren<Transform>();
+        Transform[] waypoint = spawnPoints.GetComponentsInChildren<Transform>();
        mesafe = Vector3.Distance(transform.position, waypoint[sayac].position);
        
          transform.LookAt(waypoint[sayac].position);

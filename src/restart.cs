@@ -20,8 +20,7 @@ public class restart : MonoBehaviour
 	// Use this for initialization
 	virtual public void Start ()
 	{
-		bool sound = true;
-			if(ses == sound)
+			if(ses)
 		{
 		GetComponent<AudioSource>().loop = true;
 		GetComponent<AudioSource>().Play();
@@ -40,7 +39,6 @@ public class restart : MonoBehaviour
 	
 	virtual public void OnGUI()
 	{
-		bool size = true;
 	    // Buttons use a 480x320 layout scaled to the screen; on 960x640, (430,50,32,32) becomes
 	    // (860,100,64,64).
 	    GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (Screen.width / 480.0f, Screen.height / 320.0f, 1)); 
@@ -49,7 +47,7 @@ public class restart : MonoBehaviour
 	if (GUI.Button(new Rect(430,50,32,32),"", soundStyle)) 
 	{
 	// Toggle: stop every source when on, replay them all when off.
-	if(ses == size)
+	if(ses)
 	{
 	ses = false;
 	foreach (AudioSource soundSource in allAudioSources)
