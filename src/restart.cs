@@ -59,9 +59,9 @@ public class restart : MonoBehaviour
 	
 	else 
 	{
-	foreach (AudioSource soundSources in allAudioSources)
+	foreach (AudioSource soundSource in allAudioSources)
 	{
-		soundSources.Play();
+		soundSource.Play();
 	}
 	ses=true;
 	}
